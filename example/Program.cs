@@ -101,7 +101,7 @@ public class Host
     void Press(string button)
     {
         var pressed = false;
-        foreach (var component in objects.SelectMany(o => o.components).ToList())
+        foreach (var component in objects.SelectMany(o => o.components))
         {
             var method = component.GetType().GetMethod(button, BindingFlags.Instance | BindingFlags.Public | BindingFlags.DeclaredOnly);
             if (method != null)
@@ -119,7 +119,7 @@ public class Host
     void Frame(float deltaTime)
     {
         Time.deltaTime = deltaTime;
-        foreach (var o in objects.ToList())
+        foreach (var o in objects)
         {
             o.SendMessage("Update");
         }
@@ -165,7 +165,7 @@ public class Host
             FPSPlayer.cankac = 100;
             WeaponBehavior.bullet1 = 30;
         }
-        foreach (var o in objects.ToList())
+        foreach (var o in objects)
         {
             o.SendMessage("Start");
         }
