@@ -49,8 +49,8 @@ public class oyunmanager : MonoBehaviour
     }
     void Update()
     {
-        // Health at or below zero forces the fail state.
-        if(FPSPlayer.cankac <= 0)
+        // Health at or below zero forces the fail state while playing.
+        if(FPSPlayer.cankac <= 0 && oyunkontrol == 0)
         {
             oyunkontrol = 2;
         }
@@ -71,10 +71,13 @@ public class oyunmanager : MonoBehaviour
         if(zaman<= 0)
         {
             zaman = 0f;
-            oyunkontrol = 2;
+            if (oyunkontrol == 0)
+            {
+                oyunkontrol = 2;
+            }
         }
-        // The check order means that if time runs out and the hit target is reached in the same
-        // frame, fail is set first but then overwritten by win on the final check.
+        // If time runs out and the hit target is reached in the same frame, the final check sets
+        // win, and the time-out above keeps it on the next frame.
         if(oyunkontrol==1)
         {
             win();

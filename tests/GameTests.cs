@@ -175,6 +175,25 @@ public class GameTests
         Assert.Equal(0, PlayerPrefs.GetInt("Level2"));
     }
 
+    /// <summary>
+    /// A target met in the frame where the time runs out, or a frame before health reaches zero,
+    /// still wins.
+    /// </summary>
+    [Theory]
+    [InlineData("frame 60", "frame")]
+    [InlineData("frame", "damage 100")]
+    public void TargetMetJustBeforeTimeOutOrNoHealthStillWins(string first, string second)
+    {
+        var host = Level(1, hits: 1, seconds: 60);
+        host.Run("hit");
+        host.Run(first);
+        host.Run(second);
+        host.Run("frame");
+        Assert.True(Object(host, "winmenu").activeSelf);
+        Assert.False(Object(host, "failmenu").activeSelf);
+        Assert.Equal(1, PlayerPrefs.GetInt("Level2"));
+    }
+
     [Fact]
     public void MinimapShowsAfterOnePressAndHidesAfterTheNext()
     {
